@@ -1,0 +1,8 @@
+using UnityEngine;
+using ArabicSupport;
+using UnityEngine.UI;
+
+public class FontHolder : MonoBehaviour {
+
+  
+}

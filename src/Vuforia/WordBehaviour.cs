@@ -1,0 +1,7 @@
+using UnityEngine;
+namespace Vuforia
+{
+    public class WordBehaviour : WordAbstractBehaviour
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class lookat : MonoBehaviour
+{
+    private void Start()
+    {
+    }
+
+    private void Update()
+    {
+        // Find runs every frame, and an object named ARCamera must exist or this throws.
+        base.transform.LookAt(GameObject.Find("ARCamera").GetComponent<Transform>());
+    }
+}

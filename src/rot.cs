@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class rot : MonoBehaviour
+{
+    private void Start()
+    {
+    }
+
+    private void Update()
+    {
+        // Only the first touch counts, and only while it is moving.
+        if (Input.touchCount > 0)
+        {
+            this.touch = Input.GetTouch(0);
+            if (this.touch.phase == TouchPhase.Moved)
+            {
+                // With a 0.1 modifier, 10 pixels of drag turn the object 1 degree.
+                this.rotationX = Quaternion.Euler(0f, -this.touch.deltaPosition.x * this.rotateSpeedModifier, 0f);
+                this.rotationY = Quaternion.Euler(0f, -this.touch.deltaPosition.y * this.rotateSpeedModifier, 0f);
+                base.transform.rotation = this.rotationY * base.transform.rotation;
+                base.transform.rotation = this.rotationX * base.transform.rotation;
+            }
+        }
+    }
+
+    private Touch touch;
+    private Vector2 touchPosition;
+    private Quaternion rotationY;
+    private Quaternion rotationX;
+    private float rotateSpeedModifier = 0.1f;
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class rotate : MonoBehaviour
+{
+    private void Update()
+    {
+        if (Input.touchCount > 0)
+        {
+            this.touch = Input.GetTouch(0);
+            if (this.touch.phase == TouchPhase.Moved)
+            {
+                // Horizontal drag rolls around world Z and vertical drag pitches around world X.
+                // Multiplying on the left applies world axes. 20 pixels give 10 degrees.
+                this.rotationY = Quaternion.Euler(0f, 0f, -this.touch.deltaPosition.x * this.rotateSpeedModifiar);
+                this.rotationX = Quaternion.Euler(this.touch.deltaPosition.y * this.rotateSpeedModifiar, 0f, 0f);
+                base.transform.rotation = this.rotationY * base.transform.rotation;
+                base.transform.rotation = this.rotationX * base.transform.rotation;
+            }
+        }
+    }
+
+    private Touch touch;
+    private Vector2 touchPosition;
+    private Quaternion rotationY;
+    private Quaternion rotationX;
+    private float rotateSpeedModifiar = 0.5f;
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class trg_poi : MonoBehaviour
+{
+    private void Start()
+    {
+        this.Cam = GameObject.Find("Main Camera").GetComponent<Camera>();
+    }
+
+    private void Update()
+    {
+        Vector3 position = this.Cam.WorldToScreenPoint(this.target.position);
+        base.transform.position = position;
+    }
+
+    public Transform target;
+    public Camera Cam;
+}
