@@ -15,6 +15,9 @@ namespace UnityStandIn
         private static readonly List<Coroutine> coroutines = new List<Coroutine>();
         private static long frame;
 
+        /// <summary>The objects in the scene.</summary>
+        public static IReadOnlyList<GameObject> Objects => Scene;
+
         /// <summary>Seconds of frames run since the last Reset.</summary>
         public static double Clock { get; private set; }
 
