@@ -312,14 +312,14 @@ public class ArTests : SceneTest
         compass.temp = new int[3];
         compass.you = Make<Transform>("You");
         compass.transform.eulerAngles = new Vector3(45.5f, 95.5f, 0);
-        Frames(2);
+        Frames(3, 0.25f);
         AssertAt(new Vector3(0, 0, 0), compass.you.eulerAngles);
-        Frames(1);
+        Frames(1, 0.25f);
         AssertAt(new Vector3(4, 9, 0), compass.you.eulerAngles);
         compass.transform.eulerAngles = new Vector3(0, 205.5f, 0);
-        Frames(1);
+        Frames(2, 0.25f);
         AssertAt(new Vector3(4, 9, 0), compass.you.eulerAngles);
-        Frames(1);
+        Frames(1, 0.25f);
         AssertAt(new Vector3(0, 20, 0), compass.you.eulerAngles);
     }
 
