@@ -54,7 +54,7 @@ namespace UnityStandIn
                 }
                 else
                 {
-                    load.progress = load.progress + 0.1f >= 0.9f ? 0.9f : load.progress + 0.1f;
+                    load.progress = System.Math.Min(0.9f, load.progress + 0.1f);
                 }
             }
             List<MonoBehaviour> scripts = Scene.ToList().SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();

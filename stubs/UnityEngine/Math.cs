@@ -48,8 +48,6 @@ namespace UnityEngine
                 return m > 1e-6f ? this * (1 / m) : new Vector3(0, 0, 0);
             }
         }
-
-        public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
     }
 
     public struct Quaternion
