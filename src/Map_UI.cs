@@ -14,6 +14,7 @@ public class Map_UI : MonoBehaviour {
     public float waitSeconds;
     public List<GameObject> points = new List<GameObject>();
     int count = 1;
+    int selectionCount;
     /// <summary>
     /// menuToggleCount starts at 1, so the first call sets tst_menu true and later calls alternate.
     /// </summary>
@@ -108,9 +109,10 @@ public class Map_UI : MonoBehaviour {
     public IEnumerator late_par()
     {
         // Realtime wait, so the stop ignores Time.timeScale. Each selection starts its own timer,
-        // and any earlier timer still running also clears isMoving.
+        // and only the latest selection's timer clears isMoving.
+        int selection = ++selectionCount;
         yield return new WaitForSecondsRealtime(waitSeconds);
-        isMoving = false; 
+        if (selection == selectionCount) isMoving = false; 
 
     }
 

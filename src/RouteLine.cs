@@ -89,6 +89,7 @@ public class RouteLine : MonoBehaviour
 
         }
         isDrawing = true;
+        StopAllCoroutines();
         StartCoroutine(EndYellow());
     }
 

@@ -27,6 +27,8 @@ public class server : MonoBehaviour
 		WWW www = new WWW (link, form);
 		yield return www;
 		Debug.Log (www.text);
+		if (!string.IsNullOrEmpty (www.error))
+			yield break;
 
 		PlayerPrefs.SetInt ("regg", 1);
 		Application.LoadLevel ("menu");

@@ -56,12 +56,14 @@ public class trg_main : MonoBehaviour
     public void stop_Video()
     {
         this.spriteRenderer.sprite = this.sprites[1];
+        this.stopToggleCount = 0;
         this.videoPlayer.Stop();
         this.audioOutput.Stop();
     }
 
     public void reloadd()
     {
+        this.stopToggleCount = 1;
         this.videoPlayer.Play();
         this.audioOutput.Play();
     }

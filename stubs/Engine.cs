@@ -95,6 +95,8 @@ namespace UnityStandIn
             return c;
         }
 
+        internal static void StopCoroutines(MonoBehaviour owner) => coroutines.RemoveAll(c => c.owner == owner);
+
         private static void Step(Coroutine c)
         {
             c.frame = frame;

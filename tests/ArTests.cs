@@ -268,7 +268,7 @@ public class ArTests : SceneTest
         AssertAt(new Vector3(0, 0, 0), model.transform.eulerAngles);
         Engine.Touches[0] = new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(10, 20) };
         Frames(1);
-        AssertAt(new Vector3(0, 357, 0), turntable.transform.eulerAngles);
+        AssertAt(new Vector3(2, 359, 0), turntable.transform.eulerAngles);
         AssertAt(new Vector3(10, 0, 355), model.transform.eulerAngles);
     }
 

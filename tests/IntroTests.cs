@@ -57,7 +57,7 @@ public class IntroTests : SceneTest
     }
 
     [Fact]
-    public void SaveSendsTheRegistrationAndOpensTheMenu()
+    public void SaveSendsTheRegistrationAndOpensTheMenuOnlyOnceItIsKept()
     {
         server form = Make<server>("Register");
         form.inf = new[] { "Sara", "0912", "Tabriz", "30" }.Select(t =>
@@ -67,6 +67,14 @@ public class IntroTests : SceneTest
             return field;
         }).ToArray();
         form.link = Servers.Url + "/register.php";
+        string down;
+        using (Servers stopped = new Servers(0)) down = stopped.Url;
+        System.Environment.SetEnvironmentVariable("WWW_SERVER", down);
+        form.Save();
+        RunUntilIdle();
+        System.Environment.SetEnvironmentVariable("WWW_SERVER", Servers.Url);
+        Assert.Equal(0, PlayerPrefs.GetInt("regg"));
+        Assert.Null(Engine.LoadedLevel);
         int before = Servers.Registrations.Count;
         form.Save();
         RunUntilIdle();

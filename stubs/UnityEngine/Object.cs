@@ -135,6 +135,8 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 
+        public void StopAllCoroutines() => Engine.StopCoroutines(this);
+
         internal override Component Copy()
         {
             MonoBehaviour copy = (MonoBehaviour)base.Copy();

@@ -116,7 +116,7 @@ namespace UnityEngine
     public class WWW : CustomYieldInstruction
     {
         private static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
-        private readonly Task<string> request;
+        private readonly Task<(string text, string error)> request;
 
         public WWW(string url) : this(url, null)
         {
@@ -129,24 +129,28 @@ namespace UnityEngine
             request = Send(url, form);
         }
 
-        private static async Task<string> Send(string url, WWWForm form)
+        private static async Task<(string, string)> Send(string url, WWWForm form)
         {
             try
             {
                 using HttpResponseMessage response = form == null
                     ? await client.GetAsync(url)
                     : await client.PostAsync(url, new FormUrlEncodedContent(form.fields));
-                return await response.Content.ReadAsStringAsync();
+                string error = response.IsSuccessStatusCode ? null : (int)response.StatusCode + " " + response.ReasonPhrase;
+                return (await response.Content.ReadAsStringAsync(), error);
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                return "";
+                return ("", e.Message);
             }
         }
 
         public bool isDone => request.IsCompleted;
 
-        public string text => isDone ? request.Result : "";
+        public string text => isDone ? request.Result.text : "";
+
+        /// <summary>Null, or why the request failed: no connection or an HTTP error status.</summary>
+        public string error => isDone ? request.Result.error : null;
 
         public override bool keepWaiting => !isDone;
     }
