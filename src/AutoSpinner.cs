@@ -9,6 +9,6 @@ public class AutoSpinner : MonoBehaviour
     private void Update()
     {
         // 2 degrees per frame, about 120 degrees a second at 60 fps.
-        base.transform.Rotate(0f, 2f, 0f);
+        transform.Rotate(0f, 2f, 0f);
     }
 }

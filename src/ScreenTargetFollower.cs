@@ -12,7 +12,7 @@ public class ScreenTargetFollower : MonoBehaviour
         if (this.followEnabled)
         {
             Vector3 position = this.Cam.WorldToScreenPoint(this.targeta.position);
-            base.transform.position = position;
+            transform.position = position;
         }
     }
 

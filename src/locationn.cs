@@ -5,7 +5,7 @@ public class locationn : MonoBehaviour
 {
     private void Start()
     {
-        base.StartCoroutine(this.ApplyRotationLoop());
+        StartCoroutine(this.ApplyRotationLoop());
     }
 
     /// <summary>
@@ -23,15 +23,14 @@ public class locationn : MonoBehaviour
         int rotZ = this.temp[2] / 10;
         this.you.transform.rotation = Quaternion.Euler(new Vector3((float)rotX, (float)rotY, (float)rotZ));
         // The loop restarts itself and ends only when the coroutine host stops.
-        base.StartCoroutine(this.ApplyRotationLoop());
-        yield break;
+        StartCoroutine(this.ApplyRotationLoop());
     }
 
     private void Update()
     {
-        this.eulerAngX = (int)base.transform.localEulerAngles.x;
-        this.eulerAngY = (int)base.transform.localEulerAngles.y;
-        this.eulerAngZ = (int)base.transform.localEulerAngles.z;
+        this.eulerAngX = (int)transform.localEulerAngles.x;
+        this.eulerAngY = (int)transform.localEulerAngles.y;
+        this.eulerAngZ = (int)transform.localEulerAngles.z;
     }
 
     public int eulerAngX;

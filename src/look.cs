@@ -11,7 +11,7 @@ public class look : MonoBehaviour
     /// </summary>
     private void Update()
     {
-        base.gameObject.transform.LookAt(this.GM.transform);
+        gameObject.transform.LookAt(this.GM.transform);
     }
 
     public Transform GM;

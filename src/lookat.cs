@@ -9,6 +9,6 @@ public class lookat : MonoBehaviour
     private void Update()
     {
         // Find runs every frame, and an object named ARCamera must exist or this throws.
-        base.transform.LookAt(GameObject.Find("ARCamera").GetComponent<Transform>());
+        transform.LookAt(GameObject.Find("ARCamera").GetComponent<Transform>());
     }
 }

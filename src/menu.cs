@@ -25,7 +25,7 @@ public class menu : MonoBehaviour
     {
         // Each frame moves 8% of the remaining angle toward rotationTarget, so the easing speed
         // depends on frame rate.
-        base.transform.rotation = Quaternion.Lerp(base.transform.rotation, this.rotationTarget.rotation, this.speed);
+        transform.rotation = Quaternion.Lerp(transform.rotation, this.rotationTarget.rotation, this.speed);
     }
 
     public void Power(int i)
@@ -36,22 +36,22 @@ public class menu : MonoBehaviour
         {
             case 1:
                 this.rotationTarget.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, 44.9f));
-                base.StartCoroutine(this.Exitt());
+                StartCoroutine(this.Exitt());
                 return;
             case 2:
                 this.rotationTarget.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, 89.9f));
-                base.StartCoroutine(this.profile());
+                StartCoroutine(this.profile());
                 return;
             case 3:
                 this.rotationTarget.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, 134.5f));
                 return;
             case 4:
                 this.rotationTarget.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, 179.5f));
-                base.StartCoroutine(this.map());
+                StartCoroutine(this.map());
                 return;
             case 5:
                 this.rotationTarget.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, 225.3f));
-                base.StartCoroutine(this.sett());
+                StartCoroutine(this.sett());
                 return;
             default:
                 return;
@@ -68,7 +68,6 @@ public class menu : MonoBehaviour
         this.Anim[1].SetBool("profile", false);
         // Storing 1 skips the first-run panel on later launches.
         PlayerPrefs.SetInt("App_Default", 1);
-        yield break;
     }
 
     public void close_sett()
@@ -82,7 +81,6 @@ public class menu : MonoBehaviour
         yield return new WaitForSecondsRealtime(0.6f);
         // Loads the scene by its name, map.
         Application.LoadLevel("map");
-        yield break;
     }
 
     private IEnumerator profile()
@@ -90,14 +88,12 @@ public class menu : MonoBehaviour
         yield return new WaitForSecondsRealtime(0.6f);
         this.Anim[1].SetBool("profile", true);
         this.Anim[0].SetBool("setting", false);
-        yield break;
     }
 
     private IEnumerator Exitt()
     {
         yield return new WaitForSecondsRealtime(0.6f);
         Application.Quit();
-        yield break;
     }
 
     public Transform rotationTarget;

@@ -32,21 +32,21 @@ public class randl : MonoBehaviour
                         {
                             return;
                         }
-                        base.GetComponent<Text>().alignment = TextAnchor.MiddleLeft;
+                        GetComponent<Text>().alignment = TextAnchor.MiddleLeft;
                     }
                     else
                     {
-                        base.GetComponent<Text>().alignment = TextAnchor.MiddleRight;
+                        GetComponent<Text>().alignment = TextAnchor.MiddleRight;
                     }
                 }
                 else
                 {
-                    base.GetComponent<Text>().alignment = TextAnchor.MiddleLeft;
+                    GetComponent<Text>().alignment = TextAnchor.MiddleLeft;
                 }
             }
             else
             {
-                base.GetComponent<Text>().alignment = TextAnchor.MiddleLeft;
+                GetComponent<Text>().alignment = TextAnchor.MiddleLeft;
             }
         }
     }

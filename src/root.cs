@@ -10,6 +10,6 @@ public class root : MonoBehaviour
     {
         // Turns 7 degrees per frame around local Y, so speed follows frame rate: 420 degrees a
         // second at 60 fps.
-        base.transform.Rotate(0f, 7f, 0f);
+        transform.Rotate(0f, 7f, 0f);
     }
 }

@@ -9,6 +9,6 @@ public class root1 : MonoBehaviour
     private void Update()
     {
         // Mirror of root: 7 degrees per frame the other way, tied to frame rate.
-        base.transform.Rotate(0f, -7f, 0f);
+        transform.Rotate(0f, -7f, 0f);
     }
 }

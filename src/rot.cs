@@ -17,8 +17,8 @@ public class rot : MonoBehaviour
                 // With a 0.1 modifier, 10 pixels of drag turn the object 1 degree.
                 this.rotationX = Quaternion.Euler(0f, -this.touch.deltaPosition.x * this.rotateSpeedModifier, 0f);
                 this.rotationY = Quaternion.Euler(this.touch.deltaPosition.y * this.rotateSpeedModifier, 0f, 0f);
-                base.transform.rotation = this.rotationY * base.transform.rotation;
-                base.transform.rotation = this.rotationX * base.transform.rotation;
+                transform.rotation = this.rotationY * transform.rotation;
+                transform.rotation = this.rotationX * transform.rotation;
             }
         }
     }

@@ -13,8 +13,8 @@ public class rotate : MonoBehaviour
                 // Multiplying on the left applies world axes. 20 pixels give 10 degrees.
                 this.rotationY = Quaternion.Euler(0f, 0f, -this.touch.deltaPosition.x * this.rotateSpeedModifiar);
                 this.rotationX = Quaternion.Euler(this.touch.deltaPosition.y * this.rotateSpeedModifiar, 0f, 0f);
-                base.transform.rotation = this.rotationY * base.transform.rotation;
-                base.transform.rotation = this.rotationX * base.transform.rotation;
+                transform.rotation = this.rotationY * transform.rotation;
+                transform.rotation = this.rotationX * transform.rotation;
             }
         }
     }

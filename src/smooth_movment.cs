@@ -14,17 +14,17 @@ public class smooth_movment : MonoBehaviour
         this.x += (position.x - this.x) / 8f;
         this.y += (position.y - this.y) / 8f;
         this.z += (position.z - this.z) / 8f;
-        Vector3 position2 = base.transform.position;
+        Vector3 position2 = transform.position;
         position2.x = this.x;
         position2.y = this.y;
         position2.z = this.z;
-        base.transform.position = position2;
-        base.transform.LookAt(this.targett);
+        transform.position = position2;
+        transform.LookAt(this.targett);
         // After LookAt, copies arcam's roll so the view keeps the camera's tilt.
-        position2 = base.transform.eulerAngles;
+        position2 = transform.eulerAngles;
         position = this.arcam.transform.eulerAngles;
         position2.z = position.z;
-        base.transform.eulerAngles = position2;
+        transform.eulerAngles = position2;
     }
 
     public GameObject arcam;

@@ -10,7 +10,7 @@ public class trg_poi : MonoBehaviour
     private void Update()
     {
         Vector3 position = this.Cam.WorldToScreenPoint(this.target.position);
-        base.transform.position = position;
+        transform.position = position;
     }
 
     public Transform target;

@@ -9,14 +9,14 @@ public class tst_TargetUi : MonoBehaviour
 
     public void Hide()
     {
-        base.transform.localScale = new Vector3(0f, 0f, 0f);
+        transform.localScale = new Vector3(0f, 0f, 0f);
     }
 
     public void showw()
     {
         // Shows at a fixed scale below one. Hide uses zero so the marker keeps its place but draws
         // nothing.
-        base.transform.localScale = new Vector3(0.5555556f, 0.5555556f, 0.5555556f);
+        transform.localScale = new Vector3(0.5555556f, 0.5555556f, 0.5555556f);
     }
 
     /// <summary>
@@ -89,7 +89,7 @@ public class tst_TargetUi : MonoBehaviour
     {
         // target must be set before the first frame, because it is read without a guard.
         Vector3 position = this.Cam.WorldToScreenPoint(this.target.position);
-        base.transform.position = position;
+        transform.position = position;
     }
 
     public List<Transform> targetList = new List<Transform>();

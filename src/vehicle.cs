@@ -21,7 +21,7 @@ public class vehicle : MonoBehaviour
         {
             UnityEngine.Object.Destroy(this.temp.gameObject);
         }
-        base.StartCoroutine(this.ins_late());
+        StartCoroutine(this.ins_late());
         Debug.Log("salam");
     }
 
@@ -30,10 +30,9 @@ public class vehicle : MonoBehaviour
         yield return new WaitForSecondsRealtime(2f);
         if (!this.vehicleSpawned)
         {
-            this.temp = UnityEngine.Object.Instantiate<Transform>(this.Vehicle, base.transform.position, Quaternion.identity);
+            this.temp = UnityEngine.Object.Instantiate<Transform>(this.Vehicle, transform.position, Quaternion.identity);
             this.vehicleSpawned = true;
         }
-        yield break;
     }
 
     public Transform Vehicle;
