@@ -13,7 +13,7 @@ public class RotationRateApplier : MonoBehaviour
         int angleZ = (int)this.sourceTransform.transform.localEulerAngles.z;
         // Angles are truncated to whole degrees, then scaled by frame time: 90° at 60 fps gives
         // 1.5°.
-        transform.eulerAngles = new Vector3((float)angleX * Time.deltaTime, (float)angleY * Time.deltaTime, (float)angleZ * Time.deltaTime);
+        transform.eulerAngles = new Vector3(angleX * Time.deltaTime, angleY * Time.deltaTime, angleZ * Time.deltaTime);
     }
 
     public Transform sourceTransform;

@@ -25,8 +25,7 @@ public class SceneLoader : MonoBehaviour
 			// Load progress stops at 0.9 until activation, so dividing by .9 maps it to 0..1; e.g.
 			// 0.45 gives 0.5, shown as 50%.
 			float progress = Mathf.Clamp01 (operation.progress / .9f);
-			float percent = (progress * 100f);
-			int wholePercent = (int)percent;
+			int wholePercent = (int)(progress * 100f);
 			slider.value = wholePercent;
 
 

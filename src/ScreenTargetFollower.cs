@@ -11,8 +11,7 @@ public class ScreenTargetFollower : MonoBehaviour
         // While followEnabled is false, the object keeps its last screen position.
         if (this.followEnabled)
         {
-            Vector3 position = this.Cam.WorldToScreenPoint(this.targeta.position);
-            transform.position = position;
+            transform.position = this.Cam.WorldToScreenPoint(this.targeta.position);
         }
     }
 

@@ -8,7 +8,7 @@ public class TargetMover : MonoBehaviour
     /// </summary>
     public void movee()
     {
-        transform.position = new Vector3(this.targeta[this.targetIndex].position.x, this.targeta[this.targetIndex].position.y, this.targeta[this.targetIndex].position.z);
+        transform.position = this.targeta[this.targetIndex].position;
         this.targetMaterial.color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, byte.MaxValue);
     }
 

@@ -57,12 +57,7 @@ public class katibe_sc : MonoBehaviour
 
     void Update()
     {
-
-        Vector3 pos;
-
-        pos = Cam.WorldToScreenPoint(target.position);
-
-        transform.position = pos;
+        transform.position = Cam.WorldToScreenPoint(target.position);
 
     }
 

@@ -21,7 +21,7 @@ public class locationn : MonoBehaviour
         int rotX = this.temp[0] / 10;
         int rotY = this.temp[1] / 10;
         int rotZ = this.temp[2] / 10;
-        this.you.transform.rotation = Quaternion.Euler(new Vector3((float)rotX, (float)rotY, (float)rotZ));
+        this.you.transform.rotation = Quaternion.Euler(new Vector3(rotX, rotY, rotZ));
         // The loop restarts itself and ends only when the coroutine host stops.
         StartCoroutine(this.ApplyRotationLoop());
     }

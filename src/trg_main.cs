@@ -31,8 +31,7 @@ public class trg_main : MonoBehaviour
     {
         // Reads target every frame with no guard, so target and Cam must be set before the first
         // Update.
-        Vector3 position = this.Cam.WorldToScreenPoint(this.target.position);
-        transform.position = position;
+        transform.position = this.Cam.WorldToScreenPoint(this.target.position);
     }
 
     public void Stop_Video()

@@ -9,8 +9,7 @@ public class trg_poi : MonoBehaviour
 
     private void Update()
     {
-        Vector3 position = this.Cam.WorldToScreenPoint(this.target.position);
-        transform.position = position;
+        transform.position = this.Cam.WorldToScreenPoint(this.target.position);
     }
 
     public Transform target;

@@ -88,8 +88,7 @@ public class tst_TargetUi : MonoBehaviour
     private void Update()
     {
         // target must be set before the first frame, because it is read without a guard.
-        Vector3 position = this.Cam.WorldToScreenPoint(this.target.position);
-        transform.position = position;
+        transform.position = this.Cam.WorldToScreenPoint(this.target.position);
     }
 
     public List<Transform> targetList = new List<Transform>();

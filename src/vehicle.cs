@@ -30,7 +30,7 @@ public class vehicle : MonoBehaviour
         yield return new WaitForSecondsRealtime(2f);
         if (!this.vehicleSpawned)
         {
-            this.temp = UnityEngine.Object.Instantiate<Transform>(this.Vehicle, transform.position, Quaternion.identity);
+            this.temp = UnityEngine.Object.Instantiate(this.Vehicle, transform.position, Quaternion.identity);
             this.vehicleSpawned = true;
         }
     }
