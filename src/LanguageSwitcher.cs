@@ -11,14 +11,14 @@ public class LanguageSwitcher : MonoBehaviour
     public void change_lann()
     {
         // An unset or unknown key matches no case, so the labels keep their current text.
-        Lanq = PlayerPrefs.GetString("Lanquage");
+        language = PlayerPrefs.GetString("Lanquage");
         // The lookups run on every call, so these named objects must exist then, and txt needs at
         // least four slots.
         this.txt[0] = GameObject.Find("Quit/1").GetComponent<Text>();
         this.txt[1] = GameObject.Find("Map/2").GetComponent<Text>();
         this.txt[2] = GameObject.Find("Setting/3").GetComponent<Text>();
         this.txt[3] = GameObject.Find("AR/4").GetComponent<Text>();
-        switch (Lanq)
+        switch (language)
         {
             case "English":
                 {
@@ -55,7 +55,7 @@ public class LanguageSwitcher : MonoBehaviour
         }
     }
 
-    private string Lanq;
+    private string language;
     public List<string> lan_list = new List<string>();
     public Text[] txt;
 }

@@ -13,7 +13,7 @@ public class Map_UI : MonoBehaviour {
     public int targetIndex;
     public float waitSeconds;
     public List<GameObject> points = new List<GameObject>();
-    int count = 1;
+    int resizeToggleCount = 1;
     int selectionCount;
     /// <summary>
     /// menuToggleCount starts at 1, so the first call sets tst_menu true and later calls alternate.
@@ -60,9 +60,9 @@ public class Map_UI : MonoBehaviour {
 
     public void Map_Resize()
     {
-        // count starts at 1, so the first resize sets m_resize true.
-        count++;
-        if (count % 2 == 0)
+        // resizeToggleCount starts at 1, so the first resize sets m_resize true.
+        resizeToggleCount++;
+        if (resizeToggleCount % 2 == 0)
         {
             map_re.SetBool("m_resize", true);
         }

@@ -35,24 +35,24 @@ public class katibe : MonoBehaviour
     {
         thhis.transform.localScale = new Vector3(0.7f, 0.7f, 0.7f);
 
-        string T_AbiCode = PlayerPrefs.GetString("Lanquage");
+        string language = PlayerPrefs.GetString("Lanquage");
 
-        if (T_AbiCode == "Persian")
+        if (language == "Persian")
         {
             ShowPersian();
         }
 
-        if (T_AbiCode == "English")
+        if (language == "English")
         {
             ShowEnglish();
         }
 
-        if (T_AbiCode == "France")
+        if (language == "France")
         {
             ShowFrench();
         }
 
-        if (T_AbiCode == "Turk")
+        if (language == "Turk")
         {
             ShowTurkish();
         }
@@ -276,11 +276,6 @@ public class katibe : MonoBehaviour
 
     void Update()
     {
-
-        Vector3 pos;
-
-        pos = Cam.WorldToScreenPoint(target.position);
-      
-        thhis.transform.position = pos;
+        thhis.transform.position = Cam.WorldToScreenPoint(target.position);
     }
 }

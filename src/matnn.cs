@@ -7,27 +7,27 @@ public class matnn : MonoBehaviour
     {
         // Starts on MuteTexture[1], the sprite that Mutee shows while sound is on.
         this.img_Mute.sprite = this.MuteTexture[1];
-        string text = PlayerPrefs.GetString("Lanquage");
+        string language = PlayerPrefs.GetString("Lanquage");
         // Only the four known language keys change the prompt. Any other value keeps the text set
         // in the scene.
-        if (text != null)
+        if (language != null)
         {
-            if (text == "Persian")
+            if (language == "Persian")
             {
                 this.scan.text = "دوربين را روي هدف مورد نظر بگيريد";
                 return;
             }
-            if (text == "English")
+            if (language == "English")
             {
                 this.scan.text = "Hold the camera at the target";
                 return;
             }
-            if (text == "France")
+            if (language == "France")
             {
                 this.scan.text = "Tenez la caméra sur la cible";
                 return;
             }
-            if (!(text == "Turk"))
+            if (!(language == "Turk"))
             {
                 return;
             }

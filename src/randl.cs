@@ -18,17 +18,16 @@ public class randl : MonoBehaviour
     /// </summary>
     public void ApplyAlignment()
     {
-        this.lan = PlayerPrefs.GetString("Lanquage");
-        string text = this.lan;
-        if (text != null)
+        this.language = PlayerPrefs.GetString("Lanquage");
+        if (this.language != null)
         {
-            if (!(text == "France"))
+            if (!(this.language == "France"))
             {
-                if (!(text == "English"))
+                if (!(this.language == "English"))
                 {
-                    if (!(text == "Persian"))
+                    if (!(this.language == "Persian"))
                     {
-                        if (!(text == "Turk"))
+                        if (!(this.language == "Turk"))
                         {
                             return;
                         }
@@ -51,5 +50,5 @@ public class randl : MonoBehaviour
         }
     }
 
-    private string lan;
+    private string language;
 }

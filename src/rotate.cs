@@ -11,8 +11,8 @@ public class rotate : MonoBehaviour
             {
                 // Horizontal drag rolls around world Z and vertical drag pitches around world X.
                 // Multiplying on the left applies world axes. 20 pixels give 10 degrees.
-                this.rotationY = Quaternion.Euler(0f, 0f, -this.touch.deltaPosition.x * this.rotateSpeedModifiar);
-                this.rotationX = Quaternion.Euler(this.touch.deltaPosition.y * this.rotateSpeedModifiar, 0f, 0f);
+                this.rotationY = Quaternion.Euler(0f, 0f, -this.touch.deltaPosition.x * this.rotateSpeedModifier);
+                this.rotationX = Quaternion.Euler(this.touch.deltaPosition.y * this.rotateSpeedModifier, 0f, 0f);
                 transform.rotation = this.rotationY * transform.rotation;
                 transform.rotation = this.rotationX * transform.rotation;
             }
@@ -23,5 +23,5 @@ public class rotate : MonoBehaviour
     private Vector2 touchPosition;
     private Quaternion rotationY;
     private Quaternion rotationX;
-    private float rotateSpeedModifiar = 0.5f;
+    private float rotateSpeedModifier = 0.5f;
 }

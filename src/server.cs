@@ -10,10 +10,10 @@ public class server : MonoBehaviour
 
 	public void Save ()
 	{
-		StartCoroutine (SeveServer ());
+		StartCoroutine (SaveServer ());
 	}
 
-	public IEnumerator SeveServer ()
+	public IEnumerator SaveServer ()
 	{
 		yield return new WaitForSecondsRealtime (0.2f);
 		WWWForm form = new WWWForm ();

@@ -10,19 +10,19 @@ public class targetg : MonoBehaviour
     {
         Vector3 position = this.ARcam.transform.position;
         Vector3 eulerAngles = this.ARcam.transform.eulerAngles;
-        // 57.3 turns degrees into radians, and n1 = height / tan(pitch). A camera 2 m up, pitched
-        // 45°, gives 2.
-        this.n1 = position.y / Mathf.Tan(eulerAngles.x / 57.3f);
-        this.n2 = position.x + this.n1 * Mathf.Sin(eulerAngles.y / 57.3f);
-        this.n3 = position.z + this.n1 * Mathf.Cos(eulerAngles.y / 57.3f);
-        this.x += this.n2 - this.x;
-        this.z += this.n3 - this.z;
+        // 57.3 turns degrees into radians, and groundDistance = height / tan(pitch). A camera 2 m up,
+        // pitched 45°, gives 2.
+        this.groundDistance = position.y / Mathf.Tan(eulerAngles.x / 57.3f);
+        this.groundX = position.x + this.groundDistance * Mathf.Sin(eulerAngles.y / 57.3f);
+        this.groundZ = position.z + this.groundDistance * Mathf.Cos(eulerAngles.y / 57.3f);
+        this.x += this.groundX - this.x;
+        this.z += this.groundZ - this.z;
     }
 
     public GameObject ARcam;
-    private float n1;
-    private float n2;
-    private float n3;
+    private float groundDistance;
+    private float groundX;
+    private float groundZ;
     private float x;
     private float y;
     private float z;
