@@ -1,7 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;using Cafebit;
+using UnityEngine.UI;
+using Cafebit;
 public class Page_Control : MonoBehaviour
 {
     public Animator about_A;
